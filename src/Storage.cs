@@ -26,8 +26,7 @@ namespace StorageLib
       FileStream fs = new FileStream(fname, FileMode.Create);
       SoapFormatter formatter = new SoapFormatter();
 
-      formatter.Serialize(fs, data);
-      fs.Close();
+      using (fs) formatter.Serialize(fs, data);
     }
 
     // methode de lecture
@@ -45,7 +44,7 @@ namespace StorageLib
       {
         SoapFormatter formatter = new SoapFormatter();
 
-        b = (Object) formatter.Deserialize(fs);
+        using (fs) b = (Object) formatter.Deserialize(fs);
       }
 
       fs.Close();
