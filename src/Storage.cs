@@ -44,7 +44,7 @@ namespace StorageLib
       {
         SoapFormatter formatter = new SoapFormatter();
 
-        using (fs) b = (Object) formatter.Deserialize(fs);
+        using (fs) b = formatter.Deserialize(fs);
       }
 
       fs.Close();
